@@ -412,7 +412,7 @@ namespace TELTATRO.TaskSchedulerKit
 			if (mEditTrigger != null)
 			{
 				mStartDate.Value = mEditTrigger.BeginDate;
-				mStartTime.Value = mEditTrigger.BeginDate.Add(new TimeSpan(mEditTrigger.StartHour,mEditTrigger.StartMinute, 0));
+				mStartTime.Value = mEditTrigger.BeginDate.Date.Add(new TimeSpan(mEditTrigger.StartHour,mEditTrigger.StartMinute, 0));
 				mHasExpirationDate.Checked = mEditTrigger.HasEndDate;
 				if (mEditTrigger.HasEndDate)
 				{

@@ -3,8 +3,8 @@ using System;
 namespace TELTATRO.TaskSchedulerKit
 {
     /// <summary>
-    /// A schedule that starts on BeginDate at StartHour:StartMinute. BeginDate and EndDate hold
-    /// dates only; the time of day a value carries is dropped.
+    /// A schedule that starts on BeginDate at StartHour:StartMinute. BeginDate keeps the time of
+    /// day it is given; EndDate holds the date only.
     /// </summary>
     public abstract class StartableTrigger
     {
@@ -23,7 +23,7 @@ namespace TELTATRO.TaskSchedulerKit
         public DateTime BeginDate
         {
             get { return mBeginDate; }
-            set { mBeginDate = value.Date; }
+            set { mBeginDate = value; }
         }
 
         /// <summary>

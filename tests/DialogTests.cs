@@ -82,7 +82,7 @@ namespace TELTATRO.TaskSchedulerKit.Tests
                 Assert.False(PressOk(dialog));
             });
             RunOnceTrigger trigger = Assert.IsType<RunOnceTrigger>(dialog.Trigger);
-            Assert.Equal(new DateTime(2027, 3, 10), trigger.BeginDate);
+            Assert.Equal(new DateTime(2027, 3, 10, 8, 45, 0), trigger.BeginDate);
             Assert.Equal(8, trigger.StartHour);
             Assert.Equal(45, trigger.StartMinute);
             Assert.True(trigger.HasEndDate);
@@ -95,7 +95,8 @@ namespace TELTATRO.TaskSchedulerKit.Tests
         [Fact]
         public void TriggerDialogEditsDailyTrigger()
         {
-            DailyTrigger edit = new DailyTrigger(14, 30, 3) { DurationMinutes = 2880, IntervalMinutes = 120 };
+            // BeginDate holds the start time as well, as this dialog writes it.
+            DailyTrigger edit = new DailyTrigger(14, 30, 3) { BeginDate = new DateTime(2027, 3, 10, 14, 30, 0), DurationMinutes = 2880, IntervalMinutes = 120 };
             TriggerDialog dialog = new TriggerDialog { EditTrigger = edit };
             Open(dialog, () =>
             {
@@ -113,6 +114,7 @@ namespace TELTATRO.TaskSchedulerKit.Tests
             Assert.Equal(3, trigger.DaysInterval);
             Assert.Equal(14, trigger.StartHour);
             Assert.Equal(30, trigger.StartMinute);
+            Assert.Equal(edit.BeginDate, trigger.BeginDate);
             Assert.Equal(2880, trigger.DurationMinutes);
             Assert.Equal(120, trigger.IntervalMinutes);
         }
