@@ -674,11 +674,11 @@ namespace TELTATRO.TaskSchedulerKit
 			{
 				return (FrequencyUnits.Minutes);
 			}
-			else if (((double) minutes) % 1440 == 0)
+			else if (minutes % 1440 == 0)
 			{
 				return (FrequencyUnits.Days);
 			}
-			else if (((double) minutes) % 60 == 0)
+			else if (minutes % 60 == 0)
 			{
 				return (FrequencyUnits.Hours);
 			}
