@@ -377,7 +377,7 @@ namespace TELTATRO.TaskSchedulerKit
 
                     MonthlyTrigger monthly = mEditTrigger as MonthlyTrigger;
 
-                    BindFlags(mMonths, typeof(MonthsOfTheYear), (short)monthly.Months);
+                    BindFlags(mMonths, typeof(MonthsOfTheYear), (int)monthly.Months);
 
                     foreach (int d in monthly.Days)
                         mDaysOfMonth.SetItemChecked(d, true); 
@@ -388,8 +388,8 @@ namespace TELTATRO.TaskSchedulerKit
 
                     MonthlyDOWTrigger month = mEditTrigger as MonthlyDOWTrigger;
 
-                    BindFlags(mMonths, typeof(MonthsOfTheYear), (short)month.Months);
-                    BindFlags(mDaysOfWeek, typeof(DaysOfTheWeek), (short)month.WeekDays);
+                    BindFlags(mMonths, typeof(MonthsOfTheYear), (int)month.Months);
+                    BindFlags(mDaysOfWeek, typeof(DaysOfTheWeek), (int)month.WeekDays);
 
                     // Switches the monthly radio away from its designer default of Days. A
                     // date-based MonthlyTrigger keeps that default.
@@ -564,20 +564,9 @@ namespace TELTATRO.TaskSchedulerKit
         {
             foreach (var x in Enum.GetValues(type))
             {
-                var checkState = false;
-
                 // A flag is checked if any of its bits overlap value. A zero-valued member is
                 // therefore never checked.
-                if ((Convert.ToInt32(x) & value) != 0)
-                {
-                    checkState = true;
-                }
-                else
-                {
-                    checkState = false;
-                }
-                
-                control.SetItemChecked(x, checkState);
+                control.SetItemChecked(x, (Convert.ToInt32(x) & value) != 0);
             }
         }
 

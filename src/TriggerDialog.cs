@@ -737,8 +737,7 @@ namespace TELTATRO.TaskSchedulerKit
 		{
 			foreach (object o in Enum.GetValues(type))
 			{
-				bool f = (Convert.ToInt32(o) & value) != 0;
-				control.SetItemChecked(o, f);
+				control.SetItemChecked(o, (Convert.ToInt32(o) & value) != 0);
 			}
 		}
 		#endregion
