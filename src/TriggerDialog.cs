@@ -169,7 +169,7 @@ namespace TELTATRO.TaskSchedulerKit
 		{
 			get
 			{
-				mDays = 0;
+				mDays = DaysOfTheWeek.None;
 				if (mSunday.Checked)
 				{
 					mDays |= DaysOfTheWeek.Sunday;
@@ -206,7 +206,7 @@ namespace TELTATRO.TaskSchedulerKit
 		{
 			get
 			{
-				mMonthDays = 0;
+				mMonthDays = DaysOfTheWeek.None;
 				foreach (DaysOfTheWeek day in mDaysOfWeek.SelectedItems.Keys)
 				{
 					mMonthDays |= day;
@@ -216,13 +216,13 @@ namespace TELTATRO.TaskSchedulerKit
 		}
 
 		/// <summary>
-		/// Returns 0 unless the frequency is Months, even if items are still checked in the list.
+		/// Returns None unless the frequency is Months, even if items are still checked in the list.
 		/// </summary>
 		public MonthsOfTheYear Months
 		{
 			get
 			{
-				mMonthsOfYear = 0;
+				mMonthsOfYear = MonthsOfTheYear.None;
 				if (RunFrequency == FrequencyUnits.Months)
 				{
 					foreach (MonthsOfTheYear month in mMonths.SelectedItems.Keys)
@@ -257,11 +257,11 @@ namespace TELTATRO.TaskSchedulerKit
 		{
 			get
 			{
-				// Returns 0 when no week is selected.
+				// Returns None when no week is selected.
 				object o = GetControl(mWeekOfMonth);
 				if (o == null)
 				{
-					return(0);
+					return(WhichWeek.None);
 				}
 				return((WhichWeek) o);
 			}
@@ -392,7 +392,7 @@ namespace TELTATRO.TaskSchedulerKit
 				AddList(mWeekOfMonth, WhichWeek.FourthWeek, S.Get(22,"Fourth"));
 				AddList(mWeekOfMonth, WhichWeek.LastWeek, S.Get(23,"Last"));
 				SetControl(mWeekOfMonth, WhichWeek.FirstWeek.ToString());
-				if (mWeek != 0)
+				if (mWeek != WhichWeek.None)
 				{
 					mWeekOfMonth.SelectedIndex = mWeekOfMonth.Items.IndexOf(mWeek);
 				}
